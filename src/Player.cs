@@ -1,0 +1,110 @@
+using UnityEngine.SceneManagement;
+using UnityEngine;
+
+public class Player : MonoBehaviour
+{
+    public float moveSpeed;
+
+    int roomNumber;
+    private Animator _animation;
+    private SpriteRenderer _forth;
+    public GameObject[] Number;
+    public GameObject Exit;
+
+    private void Awake()
+    {
+        Exit.SetActive(false);
+        _animation = GetComponent<Animator>();
+        _forth = GetComponent<SpriteRenderer>();
+        SetRoomNumber();
+    }
+
+    private void Update()
+    {
+        if (Input.GetKey(KeyCode.A))
+        {
+            _animation.SetBool("move", true);
+            _forth.flipX = true;
+            transform.position += new Vector3(-moveSpeed, 0, 0);
+        }
+
+        else if (Input.GetKey(KeyCode.D))
+        {
+            _animation.SetBool("move", true);
+            _forth.flipX = false;
+            transform.position += new Vector3(moveSpeed, 0, 0);
+        }
+
+        else
+        {
+            _animation.SetBool("move", false);
+        }
+
+        if(roomNumber == 9)
+        {
+            Exit.SetActive(true);
+        }
+    }
+
+    private void OnTriggerEnter2D(Collider2D collision)
+    {
+        // Walking off the right edge means the player judged the room normal, so a count step
+        // needs rmd1 to be 0.
+        if(transform.position.x > 0 && collision.gameObject.CompareTag("Floor"))
+        {
+            transform.position = new Vector3(-5, -2, -10);
+            if (Anomaly.rmd1 == 0) {
+                roomNumber++;
+                SetRoomNumber();
+            }
+            else if(Anomaly.rmd1 == 1)
+            {
+                roomNumber = 0;
+                SetRoomNumber();
+            }
+            // Reroll only after scoring, so the result is judged against the room the player just
+            // left.
+            Anomaly.rmd1 = Random.Range(0, 2);
+            if (Anomaly.rmd1 == 1) {
+                // Random.Range with int bounds excludes the upper one, so this always yields 1.
+                Anomaly.rmd2 = Random.Range(1, 2);
+            }
+            Debug.Log(roomNumber);
+        }
+        else if(transform.position.x < 0 && collision.gameObject.CompareTag("Floor") && roomNumber != 9)
+        {
+            transform.position = new Vector3(40, -2, 0);
+            if(Anomaly.rmd1 == 0)
+            {
+                roomNumber = 0;
+                SetRoomNumber();
+            }
+            else if(Anomaly.rmd1 == 1)
+            {
+                roomNumber++;
+                SetRoomNumber();
+            }
+            Anomaly.rmd1 = Random.Range(0, 2);
+            if (Anomaly.rmd1 == 1)
+            {
+                Anomaly.rmd2 = Random.Range(1, 2);
+            }
+            Debug.Log(roomNumber);
+        }
+
+        if(collision.gameObject.CompareTag("Exit"))
+        {
+            SceneManager.LoadScene("clear");
+        }
+    }
+
+    private void SetRoomNumber()
+    {
+        for (int i = 0; i < Number.Length; i++)
+        {
+            Number[i].SetActive(false);
+        }
+        // roomNumber indexes Number directly, so the array needs at least ten entries to reach 9.
+        Number[roomNumber].SetActive(true);
+    }
+}
