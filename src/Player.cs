@@ -49,45 +49,45 @@ public class Player : MonoBehaviour
     private void OnTriggerEnter2D(Collider2D collision)
     {
         // Walking off the right edge means the player judged the room normal, so a count step
-        // needs rmd1 to be 0.
+        // needs odd to be 0.
         if(transform.position.x > 0 && collision.gameObject.CompareTag("Floor"))
         {
             transform.position = new Vector3(-5, -2, -10);
-            if (Anomaly.rmd1 == 0) {
+            if (Anomaly.odd == 0) {
                 roomNumber++;
                 SetRoomNumber();
             }
-            else if(Anomaly.rmd1 == 1)
+            else if(Anomaly.odd == 1)
             {
                 roomNumber = 0;
                 SetRoomNumber();
             }
             // Reroll only after scoring, so the result is judged against the room the player just
             // left.
-            Anomaly.rmd1 = Random.Range(0, 2);
-            if (Anomaly.rmd1 == 1) {
+            Anomaly.odd = Random.Range(0, 2);
+            if (Anomaly.odd == 1) {
                 // Random.Range with int bounds excludes the upper one, so this always yields 1.
-                Anomaly.rmd2 = Random.Range(1, 2);
+                Anomaly.variant = Random.Range(1, 2);
             }
             Debug.Log(roomNumber);
         }
         else if(transform.position.x < 0 && collision.gameObject.CompareTag("Floor") && roomNumber != 9)
         {
             transform.position = new Vector3(40, -2, 0);
-            if(Anomaly.rmd1 == 0)
+            if(Anomaly.odd == 0)
             {
                 roomNumber = 0;
                 SetRoomNumber();
             }
-            else if(Anomaly.rmd1 == 1)
+            else if(Anomaly.odd == 1)
             {
                 roomNumber++;
                 SetRoomNumber();
             }
-            Anomaly.rmd1 = Random.Range(0, 2);
-            if (Anomaly.rmd1 == 1)
+            Anomaly.odd = Random.Range(0, 2);
+            if (Anomaly.odd == 1)
             {
-                Anomaly.rmd2 = Random.Range(1, 2);
+                Anomaly.variant = Random.Range(1, 2);
             }
             Debug.Log(roomNumber);
         }

@@ -7,10 +7,10 @@ public class CorridorTests
 {
     Corridor corridor = new Corridor();
 
-    // Walks until the player is put back at an end, in a room set by rmd1.
-    void Cross(int rmd1, KeyCode key)
+    // Walks until the player is put back at an end, in a room set by odd.
+    void Cross(int odd, KeyCode key)
     {
-        Anomaly.rmd1 = rmd1;
+        Anomaly.odd = odd;
         float x;
         do
         {
@@ -48,11 +48,11 @@ public class CorridorTests
     [Fact]
     public void OddRoomShowsObj2()
     {
-        Anomaly.rmd1 = 1;
-        Anomaly.rmd2 = 1;
+        Anomaly.odd = 1;
+        Anomaly.variant = 1;
         corridor.Frame(KeyCode.None);
         Assert.True(corridor.anomaly.obj2.activeSelf);
-        Anomaly.rmd1 = 0;
+        Anomaly.odd = 0;
         corridor.Frame(KeyCode.None);
         Assert.False(corridor.anomaly.obj2.activeSelf);
     }
