@@ -6,16 +6,16 @@ public class Player : MonoBehaviour
     public float moveSpeed;
 
     int roomNumber;
-    private Animator _animation;
-    private SpriteRenderer _forth;
+    private Animator _animator;
+    private SpriteRenderer _sprite;
     public GameObject[] Number;
     public GameObject Exit;
 
     private void Awake()
     {
         Exit.SetActive(false);
-        _animation = GetComponent<Animator>();
-        _forth = GetComponent<SpriteRenderer>();
+        _animator = GetComponent<Animator>();
+        _sprite = GetComponent<SpriteRenderer>();
         SetRoomNumber();
     }
 
@@ -23,21 +23,21 @@ public class Player : MonoBehaviour
     {
         if (Input.GetKey(KeyCode.A))
         {
-            _animation.SetBool("move", true);
-            _forth.flipX = true;
+            _animator.SetBool("move", true);
+            _sprite.flipX = true;
             transform.position += new Vector3(-moveSpeed, 0, 0);
         }
 
         else if (Input.GetKey(KeyCode.D))
         {
-            _animation.SetBool("move", true);
-            _forth.flipX = false;
+            _animator.SetBool("move", true);
+            _sprite.flipX = false;
             transform.position += new Vector3(moveSpeed, 0, 0);
         }
 
         else
         {
-            _animation.SetBool("move", false);
+            _animator.SetBool("move", false);
         }
 
         if(roomNumber == 9)
